@@ -9,8 +9,7 @@ namespace CynoVia
         {
             try
             {
-                NamedPipeClientLib.NativeNamedPipeClient.RegistryRoot registryRoot = NamedPipeClientLib.NativeNamedPipeClient.RegistryRoot.LocalMachine;
-                bool success = NamedPipeClientLib.NativeNamedPipeClient.WriteRegistry(registryRoot, subKey, keyName, value);
+                bool success = NativeNamedPipeClient.WriteRegistry(NativeNamedPipeClient.RegistryRoot.LocalMachine, subKey, keyName, value);
                 if (success)
                 {
                     LogWriterExtensions.LogToFile("機碼設置成功。");
