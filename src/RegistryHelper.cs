@@ -65,7 +65,7 @@ namespace CynoVia
                     }
                     else
                     {
-                        LogWriterExtensions.LogToFile("註冊表值格式錯誤，無法轉換為 bool：" + value?.ToString());
+                        LogWriterExtensions.LogToFile("註冊表值格式錯誤，無法轉換為 bool：" + value.ToString());
                     }
                 }
                 else
